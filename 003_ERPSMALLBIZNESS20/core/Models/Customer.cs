@@ -1,0 +1,10 @@
+namespace Models
+{
+    public class Customer
+    {
+        public string Fullname { get; set; }
+        public string Phone { get; set; }
+        public string Email { get; set; }
+        public string Address { get; set; }
+    }
+}

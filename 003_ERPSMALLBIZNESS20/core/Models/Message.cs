@@ -1,0 +1,8 @@
+namespace Models
+{
+    public class Message
+    {
+        public string Receiver { get; set; }
+        public string Messagecontent { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace ViewModelsWin32.ServiceAuth
+{
+    /// <summary>
+    /// The license service's answer.
+    /// </summary>
+    [DataContract]
+    public class Answer
+    {
+    }
+}
