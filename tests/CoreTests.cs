@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Dao;
@@ -29,13 +30,18 @@ namespace EnterpriseApplications.Tests
         }
 
         [Fact]
-        public void RepositoryReadsBackWhatAnotherAddedOldestFirst()
+        public void RepositoryReadsBackWhatAnotherAddedOrSavedOldestFirst()
         {
             IRepository<Customer> writer = new Repository<Customer>();
             writer.Add(new Customer { Fullname = "Ann" });
             writer.Add(new Customer { Fullname = "Bob" });
 
-            Assert.Equal(new[] { "Ann", "Bob" }, new Repository<Customer>().GetAll().Select(c => c.Fullname));
+            List<Customer> read = new Repository<Customer>().GetAll();
+            Assert.Equal(new[] { "Ann", "Bob" }, read.Select(c => c.Fullname));
+
+            read[0].Phone = "555";
+            writer.Save(read.Take(1).ToList());
+            Assert.Equal("555", new Repository<Customer>().GetAll().Single().Phone);
         }
 
         [Fact]

@@ -81,6 +81,8 @@ namespace ERP_SMALL_BIZNESS_2._0
                 this.majfiles = majfiles;
                 if (this.majfiles.Length > 0)
                 {
+                    Directory.CreateDirectory(Path.Combine(Environment.CurrentDirectory, "majfiles"));
+                    wb.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(wb_DownloadFileCompleted);
                     for (int i = 0; i < this.majfiles.Length; i++)
                     {
                         string localPath = MajFileLocalPath(this.majfiles[i].Filename);
@@ -88,8 +90,7 @@ namespace ERP_SMALL_BIZNESS_2._0
                         {
                             continue;
                         }
-                        wb.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(wb_DownloadFileCompleted);
-                        wb.DownloadFileAsync(new Uri(this.majfiles[i].Filename), localPath);
+                        await wb.DownloadFileTaskAsync(new Uri(this.majfiles[i].Filename), localPath);
                     }
                 }
 

@@ -10,5 +10,10 @@ namespace Dao
         List<T> GetAll();
 
         void Add(T item);
+
+        /// <summary>
+        /// Stores these items in place of the stored ones.
+        /// </summary>
+        void Save(List<T> items);
     }
 }

@@ -29,6 +29,11 @@ namespace Dao
         {
             List<T> items = GetAll();
             items.Add(item);
+            Save(items);
+        }
+
+        public void Save(List<T> items)
+        {
             using (FileStream stream = File.Create(path))
             {
                 serializer.Serialize(stream, items);
