@@ -15,12 +15,9 @@ namespace ViewsWin32
         {
             InitializeComponent();
             List<Sale> sales = new Repository<Sale>().GetAll().Where(sale => sale.Producttype == "storeproduct").ToList();
-            grid.ItemsSource = new Repository<StoreProduct>().GetAll().Select(product => new
-            {
-                product.Productname,
-                Quantity = sales.Where(sale => sale.Productname == product.Productname).Sum(sale => sale.Quantity),
-                Amount = sales.Where(sale => sale.Productname == product.Productname).Sum(sale => sale.Amount)
-            }).ToList();
+            grid.ItemsSource = (from product in new Repository<StoreProduct>().GetAll()
+                                let sold = sales.Where(sale => sale.Productname == product.Productname).ToList()
+                                select new { product.Productname, Quantity = sold.Sum(sale => sale.Quantity), Amount = sold.Sum(sale => sale.Amount) }).ToList();
         }
     }
 }
