@@ -73,10 +73,12 @@ namespace ERP_SMALL_BIZNESS_2._0
                 }
 
                 client_stat.PutStats("STATS_SERVICE_KEY", callerip, username, "FROM ERP SMALL BIZNESS", cn, cml, cph);
+                client_stat.Close();
 
 
                 int id = SecurityBlock.appversion;
                 var majs = await client.ListMajFilesAsync(id, "ERP SMALL BIZNESS");
+                client.Close();
                 Majfile[] majfiles = majs;
                 this.majfiles = majfiles;
                 if (this.majfiles.Length > 0)
@@ -93,6 +95,7 @@ namespace ERP_SMALL_BIZNESS_2._0
                         await wb.DownloadFileTaskAsync(new Uri(this.majfiles[i].Filename), localPath);
                     }
                 }
+                wb.Dispose();
 
             }
             catch { }
