@@ -134,7 +134,7 @@ namespace ERP_SMALL_BIZNESS_2._0
         public MainWindow()
         {
             currentDomain.UnhandledException += new UnhandledExceptionEventHandler(MyHandler);
-            PortableTraduction.Resource.Culture = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.CurrentCulture;
+            PortableTraduction.Resource.Culture = System.Globalization.CultureInfo.CurrentCulture;
             try
             {
                 
