@@ -76,11 +76,8 @@ namespace ERP_SMALL_BIZNESS_2._0
                 client_stat.Close();
 
 
-                int id = SecurityBlock.appversion;
-                var majs = await client.ListMajFilesAsync(id, "ERP SMALL BIZNESS");
+                this.majfiles = await client.ListMajFilesAsync(SecurityBlock.appversion, "ERP SMALL BIZNESS");
                 client.Close();
-                Majfile[] majfiles = majs;
-                this.majfiles = majfiles;
                 if (this.majfiles.Length > 0)
                 {
                     Directory.CreateDirectory(Path.Combine(Environment.CurrentDirectory, "majfiles"));
@@ -170,8 +167,7 @@ namespace ERP_SMALL_BIZNESS_2._0
                 new FrameworkPropertyMetadata(
                     System.Windows.Markup.XmlLanguage.GetLanguage(
                       System.Globalization.CultureInfo.CurrentCulture.IetfLanguageTag)));
-                Models.Configuration sc = new Models.Configuration();
-                if (SecurityBlock.Instance.TheConf(false).ToString() != sc.ToString())
+                if (SecurityBlock.Instance.TheConf(false).ToString() != new Models.Configuration().ToString())
                 {
                     frame.NavigationService.Navigate(new ViewLogin());
                     frame.NavigationUIVisibility = System.Windows.Navigation.NavigationUIVisibility.Hidden;
