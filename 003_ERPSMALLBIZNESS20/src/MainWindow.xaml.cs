@@ -218,14 +218,14 @@ namespace ERP_SMALL_BIZNESS_2._0
             if (SecurityBlock.applocked == false)
             {
                 ViewConfiguration viewConf = new ViewConfiguration();
-                Models.Configuration eci = SecurityBlock.Instance.TheConf(true).CloneObject() as Models.Configuration;
-                if(eci == null)
+                Models.Configuration configuration = SecurityBlock.Instance.TheConf(true).CloneObject() as Models.Configuration;
+                if(configuration == null)
                 {
                     frame.NavigationService.Navigate(viewConf);
                 }
                 else
                 {
-                    viewConf = new ViewConfiguration(eci, true);
+                    viewConf = new ViewConfiguration(configuration, true);
                     frame.NavigationService.Navigate(viewConf);
                 }
             }
